@@ -51,7 +51,7 @@ namespace UserModule_PTC_150_FEEDBACK_PROCESSOR
                 
                 
                 __context__.SourceCodeLine = 181;
-                LASTVALUE = (ushort)( PRESETSPEED[ Functions.GetLastModifiedArrayIndex( __SignalEventArgs__ ) ] .UshortValue);
+                LASTVALUE = PRESETSPEED[ Functions.GetLastModifiedArrayIndex( __SignalEventArgs__ ) ] .UshortValue;
                 __context__.SourceCodeLine = 183;
                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt( LASTVALUE < 1 ))  ) ) 
                     { 
@@ -67,7 +67,7 @@ namespace UserModule_PTC_150_FEEDBACK_PROCESSOR
                     } 
                 
                 __context__.SourceCodeLine = 191;
-                TO_CAMERA_TX__DOLLAR__  .UpdateValue ( ""  + Functions.Chr (  (int) ( Functions.GetLastModifiedArrayIndex( __SignalEventArgs__ ) -1 ) )  + Functions.Chr (  (int) ( LASTVALUE ) )  + "ÿ" ) ; 
+                TO_CAMERA_TX__DOLLAR__  .UpdateValue ( ""  + Functions.Chr ( Functions.GetLastModifiedArrayIndex( __SignalEventArgs__ ) -1 )  + Functions.Chr ( LASTVALUE )  + "ÿ" ) ; 
                 
                 
             }
@@ -88,13 +88,13 @@ namespace UserModule_PTC_150_FEEDBACK_PROCESSOR
             
             
             __context__.SourceCodeLine = 197;
-            LOCALUPPER = (ushort) ( (RGAIN_8BIT_IN  .UshortValue & (ushort)( 240 )) ) ; 
+            LOCALUPPER = (ushort) ( (RGAIN_8BIT_IN  .UshortValue & 240) ) ; 
             __context__.SourceCodeLine = 198;
             LOCALUPPER = (ushort) ( (LOCALUPPER / 16) ) ; 
             __context__.SourceCodeLine = 199;
-            LOCALLOWER = (ushort) ( (RGAIN_8BIT_IN  .UshortValue & (ushort)( 15 )) ) ; 
+            LOCALLOWER = (ushort) ( (RGAIN_8BIT_IN  .UshortValue & 15) ) ; 
             __context__.SourceCodeLine = 201;
-            TO_CAMERA_TX__DOLLAR__  .UpdateValue ( ""  + Functions.Chr (  (int) ( LOCALUPPER ) )  + Functions.Chr (  (int) ( LOCALLOWER ) )  + "ÿ" ) ; 
+            TO_CAMERA_TX__DOLLAR__  .UpdateValue ( ""  + Functions.Chr ( LOCALUPPER )  + Functions.Chr ( LOCALLOWER )  + "ÿ" ) ; 
             
             
         }
@@ -115,13 +115,13 @@ object BGAIN_8BIT_IN_OnChange_2(Object __EventInfo__)
             
             
             __context__.SourceCodeLine = 207;
-            LOCALUPPER = (ushort) ( (BGAIN_8BIT_IN  .UshortValue & (ushort)( 240 )) ) ; 
+            LOCALUPPER = (ushort) ( (BGAIN_8BIT_IN  .UshortValue & 240) ) ; 
             __context__.SourceCodeLine = 208;
             LOCALUPPER = (ushort) ( (LOCALUPPER / 16) ) ; 
             __context__.SourceCodeLine = 209;
-            LOCALLOWER = (ushort) ( (BGAIN_8BIT_IN  .UshortValue & (ushort)( 15 )) ) ; 
+            LOCALLOWER = (ushort) ( (BGAIN_8BIT_IN  .UshortValue & 15) ) ; 
             __context__.SourceCodeLine = 211;
-            TO_CAMERA_TX__DOLLAR__  .UpdateValue ( ""  + Functions.Chr (  (int) ( LOCALUPPER ) )  + Functions.Chr (  (int) ( LOCALLOWER ) )  + "ÿ" ) ; 
+            TO_CAMERA_TX__DOLLAR__  .UpdateValue ( ""  + Functions.Chr ( LOCALUPPER )  + Functions.Chr ( LOCALLOWER )  + "ÿ" ) ; 
             
             
         }
@@ -142,13 +142,13 @@ object BRIGHTNESS_8BIT_IN_OnChange_3(Object __EventInfo__)
             
             
             __context__.SourceCodeLine = 217;
-            LOCALUPPER = (ushort) ( (BRIGHTNESS_8BIT_IN  .UshortValue & (ushort)( 240 )) ) ; 
+            LOCALUPPER = (ushort) ( (BRIGHTNESS_8BIT_IN  .UshortValue & 240) ) ; 
             __context__.SourceCodeLine = 218;
             LOCALUPPER = (ushort) ( (LOCALUPPER / 16) ) ; 
             __context__.SourceCodeLine = 219;
-            LOCALLOWER = (ushort) ( (BRIGHTNESS_8BIT_IN  .UshortValue & (ushort)( 15 )) ) ; 
+            LOCALLOWER = (ushort) ( (BRIGHTNESS_8BIT_IN  .UshortValue & 15) ) ; 
             __context__.SourceCodeLine = 221;
-            TO_CAMERA_TX__DOLLAR__  .UpdateValue ( ""  + Functions.Chr (  (int) ( LOCALUPPER ) )  + Functions.Chr (  (int) ( LOCALLOWER ) )  + "ÿ" ) ; 
+            TO_CAMERA_TX__DOLLAR__  .UpdateValue ( ""  + Functions.Chr ( LOCALUPPER )  + Functions.Chr ( LOCALLOWER )  + "ÿ" ) ; 
             
             
         }
@@ -171,10 +171,10 @@ object FROM_CAMERA_RX__DOLLAR___OnChange_4(Object __EventInfo__)
             
             
             __context__.SourceCodeLine = 229;
-            if ( Functions.TestForTrue  ( ( Functions.Find( "" + (char) (  (int) ( 0 ) ) + (char) (  (int) ( 17 ) ) + "" , FROM_CAMERA_RX__DOLLAR__ ))  ) ) 
+            if ( Functions.TestForTrue  ( ( Functions.Find( "" + (char) 0 + (char) 17 + "" , FROM_CAMERA_RX__DOLLAR__ ))  ) ) 
                 {
                 __context__.SourceCodeLine = 231;
-                if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Byte( FROM_CAMERA_RX__DOLLAR__ , (int)( 3 ) ) == 144 ))  ) ) 
+                if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Byte( FROM_CAMERA_RX__DOLLAR__ , 3 ) == 144 ))  ) ) 
                     { 
                     __context__.SourceCodeLine = 232;
                     POWER_STATUS.Value = (ushort) ( 1 ) ; 
@@ -187,7 +187,7 @@ object FROM_CAMERA_RX__DOLLAR___OnChange_4(Object __EventInfo__)
                     } 
                 
                 __context__.SourceCodeLine = 238;
-                if ( Functions.TestForTrue  ( ( Byte( FROM_CAMERA_RX__DOLLAR__ , (int)( 15 ) ) & 1)  ) ) 
+                if ( Functions.TestForTrue  ( ( Byte( FROM_CAMERA_RX__DOLLAR__ , 15 ) & 1)  ) ) 
                     {
                     __context__.SourceCodeLine = 240;
                     PAN_REV_STATUS.Value = (ushort) ( 1 ) ; 
@@ -200,7 +200,7 @@ object FROM_CAMERA_RX__DOLLAR___OnChange_4(Object __EventInfo__)
                     }
                 
                 __context__.SourceCodeLine = 246;
-                if ( Functions.TestForTrue  ( ( Byte( FROM_CAMERA_RX__DOLLAR__ , (int)( 15 ) ) & 2)  ) ) 
+                if ( Functions.TestForTrue  ( ( Byte( FROM_CAMERA_RX__DOLLAR__ , 15 ) & 2)  ) ) 
                     {
                     __context__.SourceCodeLine = 248;
                     TILT_REV_STATUS.Value = (ushort) ( 1 ) ; 
@@ -213,7 +213,7 @@ object FROM_CAMERA_RX__DOLLAR___OnChange_4(Object __EventInfo__)
                     }
                 
                 __context__.SourceCodeLine = 254;
-                if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Byte( FROM_CAMERA_RX__DOLLAR__ , (int)( 12 ) ) == 2 ))  ) ) 
+                if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Byte( FROM_CAMERA_RX__DOLLAR__ , 12 ) == 2 ))  ) ) 
                     { 
                     __context__.SourceCodeLine = 255;
                     AF_STATUS.Value = (ushort) ( 1 ) ; 
@@ -226,7 +226,7 @@ object FROM_CAMERA_RX__DOLLAR___OnChange_4(Object __EventInfo__)
                     }
                 
                 __context__.SourceCodeLine = 261;
-                if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Byte( FROM_CAMERA_RX__DOLLAR__ , (int)( 7 ) ) == 4 ))  ) ) 
+                if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Byte( FROM_CAMERA_RX__DOLLAR__ , 7 ) == 4 ))  ) ) 
                     {
                     __context__.SourceCodeLine = 262;
                     WB_AUTO.Value = (ushort) ( 1 ) ; 
@@ -237,7 +237,7 @@ object FROM_CAMERA_RX__DOLLAR___OnChange_4(Object __EventInfo__)
                 else 
                     {
                     __context__.SourceCodeLine = 264;
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Byte( FROM_CAMERA_RX__DOLLAR__ , (int)( 7 ) ) == 5 ))  ) ) 
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Byte( FROM_CAMERA_RX__DOLLAR__ , 7 ) == 5 ))  ) ) 
                         {
                         __context__.SourceCodeLine = 265;
                         WB_AUTO.Value = (ushort) ( 0 ) ; 
@@ -256,17 +256,17 @@ object FROM_CAMERA_RX__DOLLAR___OnChange_4(Object __EventInfo__)
                     }
                 
                 __context__.SourceCodeLine = 273;
-                LOCALUPPER = (ushort) ( Byte( FROM_CAMERA_RX__DOLLAR__ , (int)( 8 ) ) ) ; 
+                LOCALUPPER = (ushort) ( Byte( FROM_CAMERA_RX__DOLLAR__ , 8 ) ) ; 
                 __context__.SourceCodeLine = 274;
-                LOCALLOWER = (ushort) ( Byte( FROM_CAMERA_RX__DOLLAR__ , (int)( 9 ) ) ) ; 
+                LOCALLOWER = (ushort) ( Byte( FROM_CAMERA_RX__DOLLAR__ , 9 ) ) ; 
                 __context__.SourceCodeLine = 277;
                 LOCALUPPER = (ushort) ( (LOCALUPPER * 16) ) ; 
                 __context__.SourceCodeLine = 280;
                 RGAIN_8BIT_FB.Value = (ushort) ( (LOCALUPPER | LOCALLOWER) ) ; 
                 __context__.SourceCodeLine = 283;
-                LOCALUPPER2 = (ushort) ( Byte( FROM_CAMERA_RX__DOLLAR__ , (int)( 10 ) ) ) ; 
+                LOCALUPPER2 = (ushort) ( Byte( FROM_CAMERA_RX__DOLLAR__ , 10 ) ) ; 
                 __context__.SourceCodeLine = 284;
-                LOCALLOWER2 = (ushort) ( Byte( FROM_CAMERA_RX__DOLLAR__ , (int)( 11 ) ) ) ; 
+                LOCALLOWER2 = (ushort) ( Byte( FROM_CAMERA_RX__DOLLAR__ , 11 ) ) ; 
                 __context__.SourceCodeLine = 287;
                 LOCALUPPER2 = (ushort) ( (LOCALUPPER2 * 16) ) ; 
                 __context__.SourceCodeLine = 290;

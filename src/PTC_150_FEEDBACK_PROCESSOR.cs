@@ -67,7 +67,7 @@ namespace UserModule_PTC_150_FEEDBACK_PROCESSOR
                     } 
                 
                 __context__.SourceCodeLine = 191;
-                TO_CAMERA_TX__DOLLAR__  .UpdateValue ( ""  + Functions.Chr ( Functions.GetLastModifiedArrayIndex( __SignalEventArgs__ ) -1 )  + Functions.Chr ( LASTVALUE )  + "ÿ" ) ; 
+                TO_CAMERA_TX__DOLLAR__  .UpdateValue ( Functions.Chr ( Functions.GetLastModifiedArrayIndex( __SignalEventArgs__ ) -1 )  + Functions.Chr ( LASTVALUE )  + "ÿ" ) ; 
                 
                 
             }
@@ -94,7 +94,7 @@ namespace UserModule_PTC_150_FEEDBACK_PROCESSOR
             __context__.SourceCodeLine = 199;
             LOCALLOWER = (ushort) ( (RGAIN_8BIT_IN  .UshortValue & 15) ) ; 
             __context__.SourceCodeLine = 201;
-            TO_CAMERA_TX__DOLLAR__  .UpdateValue ( ""  + Functions.Chr ( LOCALUPPER )  + Functions.Chr ( LOCALLOWER )  + "ÿ" ) ; 
+            TO_CAMERA_TX__DOLLAR__  .UpdateValue ( Functions.Chr ( LOCALUPPER )  + Functions.Chr ( LOCALLOWER )  + "ÿ" ) ; 
             
             
         }
@@ -121,7 +121,7 @@ object BGAIN_8BIT_IN_OnChange_2(Object __EventInfo__)
             __context__.SourceCodeLine = 209;
             LOCALLOWER = (ushort) ( (BGAIN_8BIT_IN  .UshortValue & 15) ) ; 
             __context__.SourceCodeLine = 211;
-            TO_CAMERA_TX__DOLLAR__  .UpdateValue ( ""  + Functions.Chr ( LOCALUPPER )  + Functions.Chr ( LOCALLOWER )  + "ÿ" ) ; 
+            TO_CAMERA_TX__DOLLAR__  .UpdateValue ( Functions.Chr ( LOCALUPPER )  + Functions.Chr ( LOCALLOWER )  + "ÿ" ) ; 
             
             
         }
@@ -148,7 +148,7 @@ object BRIGHTNESS_8BIT_IN_OnChange_3(Object __EventInfo__)
             __context__.SourceCodeLine = 219;
             LOCALLOWER = (ushort) ( (BRIGHTNESS_8BIT_IN  .UshortValue & 15) ) ; 
             __context__.SourceCodeLine = 221;
-            TO_CAMERA_TX__DOLLAR__  .UpdateValue ( ""  + Functions.Chr ( LOCALUPPER )  + Functions.Chr ( LOCALLOWER )  + "ÿ" ) ; 
+            TO_CAMERA_TX__DOLLAR__  .UpdateValue ( Functions.Chr ( LOCALUPPER )  + Functions.Chr ( LOCALLOWER )  + "ÿ" ) ; 
             
             
         }
@@ -171,7 +171,7 @@ object FROM_CAMERA_RX__DOLLAR___OnChange_4(Object __EventInfo__)
             
             
             __context__.SourceCodeLine = 229;
-            if ( Functions.TestForTrue  ( ( Functions.Find( "" + (char) 0 + (char) 17 + "" , FROM_CAMERA_RX__DOLLAR__ ))  ) ) 
+            if ( Functions.TestForTrue  ( ( Functions.Find( "" + (char) 0 + (char) 17 , FROM_CAMERA_RX__DOLLAR__ ))  ) ) 
                 {
                 __context__.SourceCodeLine = 231;
                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Byte( FROM_CAMERA_RX__DOLLAR__ , 3 ) == 144 ))  ) ) 
